@@ -1,0 +1,11 @@
+using System.ServiceModel;
+
+namespace Renlerio.Services.Publisher.Contracts
+{
+    [MessageContract]
+    public sealed class GetAvailableFilesParameters : ParametersBase
+    {
+        [MessageBodyMember]
+        public bool RequestingDelete { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.ServiceModel;
+
+namespace Renlerio.Services.Publisher.Contracts
+{
+    [MessageContract]
+    public sealed class GetPublishedInfoParameters : ParametersBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Renlerio.Services.Publisher.Contracts
+{
+    public enum PublishStatus
+    {
+        Error,
+        Cancelled,
+        Success
+    }
+}

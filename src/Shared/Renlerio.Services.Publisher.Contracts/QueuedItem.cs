@@ -1,0 +1,15 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Renlerio.Services.Publisher.Contracts
+{
+    [DataContract]
+    public class QueuedItem
+    {
+        [DataMember]
+        public DateTime QueuedDateTime { get; set; }
+
+        [DataMember]
+        public DateTime BeginProcessingDateTime { get; set; }
+    }
+}
