@@ -1,0 +1,7 @@
+namespace Renlerio.Common
+{
+    public enum ProductSku
+    {
+        None
+    }
+}
