@@ -20,14 +20,10 @@ namespace PublishRequest
 
             ContractDescription contract = ContractDescription.GetContract(typeof(IPublish));
             string action = contract.Operations.Find(nameof(IPublish.Publish)).Messages[0].Action;
-            var parameters = new PublishParameters
-            {
-                NotificationRecipients = args.Skip(1).ToArray(),
-                PublishArchive = File.OpenRead(args[0])
-            };
-
             TypedMessageConverter converter = TypedMessageConverter.Create(typeof(PublishParameters), action, contract.Namespace);
-            using (Message message = converter.ToMessage(parameters, MessageVersion.Soap11))
+
+            using (Stream archive = File.OpenRead(args[0]))
+            using (Message message = converter.ToMessage(new PublishParameters { NotificationRecipients = args.Skip(1).ToArray(), PublishArchive = archive }, MessageVersion.Soap11))
             using (XmlWriter writer = XmlWriter.Create(Console.Out, new XmlWriterSettings { Indent = true }))
             {
                 message.WriteMessage(writer);
